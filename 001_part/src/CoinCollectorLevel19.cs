@@ -1,0 +1,54 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[Serializable]
+public class CoinCollectorLevel19 : MonoBehaviour
+{
+	public AudioClip coinSound;
+
+	public Animation coinPickAnimation;
+
+	public int score;
+
+	public string scoreText;
+
+	public GUISkin mySkin;
+
+	public CoinCollectorLevel19()
+	{
+		scoreText = "Score: 0";
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		Debug.Log("OnTriggerEnter() was called");
+		// Only colliders tagged "coin" count, and each coin object is destroyed after it is
+		// counted.
+		if (other.tag == "coin")
+		{
+			// The score rises by 2 per coin, so the threshold of 48 is reached after 24 coins.
+			score++;
+			((Component)this).audio.PlayOneShot(coinSound);
+			score++;
+			scoreText = RuntimeServices.op_Addition("Score: ", score);
+			Debug.Log(RuntimeServices.op_Addition("Score is now ", score));
+			Destroy(((Component)other).gameObject);
+		}
+	}
+
+	public virtual void Update()
+	{
+		// This check runs every frame, and the level load fires once the score reaches 48.
+		if (score >= 48)
+		{
+			Application.LoadLevel("haivintolvl19");
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[Serializable]
+public class CoinCollectorLevel20 : MonoBehaviour
+{
+	public AudioClip coinSound;
+
+	public Animation coinPickAnimation;
+
+	public int score;
+
+	public string scoreText;
+
+	public GUISkin mySkin;
+
+	public CoinCollectorLevel20()
+	{
+		scoreText = "Score: 0";
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		Debug.Log("OnTriggerEnter() was called");
+		// Only colliders tagged "coin" count, and each coin object is destroyed after it is
+		// counted.
+		if (other.tag == "coin")
+		{
+			// The score rises by 2 per coin, so the threshold of 18 is reached after 9 coins.
+			score++;
+			((Component)this).audio.PlayOneShot(coinSound);
+			score++;
+			scoreText = RuntimeServices.op_Addition("Score: ", score);
+			Debug.Log(RuntimeServices.op_Addition("Score is now ", score));
+			Destroy(((Component)other).gameObject);
+		}
+	}
+
+	public virtual void Update()
+	{
+		// This check runs every frame, and the level load fires once the score reaches 18.
+		if (score >= 18)
+		{
+			Application.LoadLevel("haivintolvl20");
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,46 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class CoinScoreLevel15 : MonoBehaviour
+{
+	public AudioClip coinSound;
+
+	public Animation coinPickAnimation;
+
+	public int score;
+
+	public string scoreText;
+
+	public GUISkin mySkin;
+
+	public CoinScoreLevel15()
+	{
+		scoreText = "Score: 0";
+	}
+
+	public void OnTriggerEnter(Collider other)
+	{
+		Debug.Log("OnTriggerEnter() was called");
+		// Each coin raises the score by 2, so the target of 66 takes 33 coins.
+		if (other.tag == "coin")
+		{
+			score++;
+			audio.PlayOneShot(coinSound);
+			score++;
+			scoreText = "Score: " + score;
+			Debug.Log("Score is now " + score);
+			UnityEngine.Object.Destroy(other.gameObject);
+		}
+	}
+
+	public void Update()
+	{
+		// Checked every frame; the load is requested on each frame until the new level replaces
+		// this one.
+		if (score >= 66)
+		{
+			Application.LoadLevel("haivintolvl15");
+		}
+	}
+}

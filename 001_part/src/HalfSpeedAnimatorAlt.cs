@@ -1,0 +1,10 @@
+using UnityEngine;
+[System.Serializable]
+public class HalfSpeedAnimatorAlt : MonoBehaviour {
+    public virtual void Main() {
+        foreach (AnimationState state in animation) {
+            // Each clip's speed becomes 0.5, so a one-second clip takes two seconds.
+            state.speed = 0.5f;
+        }
+    }
+}

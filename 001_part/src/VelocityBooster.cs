@@ -1,0 +1,14 @@
+using UnityEngine;
+[System.Serializable]
+public class VelocityBooster : MonoBehaviour {
+    public UnityEngine.Rigidbody Body;
+    public float power;
+    public virtual void Main() {
+        // Force follows the direction of travel; a resting body gets none.
+        Body.AddForce(Body.velocity.normalized * power);
+    }
+    public VelocityBooster() {
+        Body = this.rigidbody;
+        power = 3;
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+using Object = UnityEngine.Object;
+
+[Serializable]
+public class movieTexture : MonoBehaviour
+{
+	public MovieTexture hq;
+
+	public movieTexture()
+	{
+	}
+
+	public virtual void Start()
+	{
+		// hq must be assigned in the Inspector, and looping is set before playback starts.
+		hq.loop = true;
+		((Component)this).renderer.material.mainTexture = (Texture)hq;
+		hq.Play();
+	}
+
+	public virtual void Main()
+	{
+	}
+}
