@@ -23,6 +23,20 @@ public abstract class SceneTest
         for (var start = Time.time; Time.time - start < seconds - step / 2;) Engine.Frame(step);
     }
 
+    protected static void AssertNear(Vector3 expected, Vector3 actual, int precision = 3)
+    {
+        Assert.Equal(expected.x, actual.x, precision);
+        Assert.Equal(expected.y, actual.y, precision);
+        Assert.Equal(expected.z, actual.z, precision);
+    }
+
+    /// <summary>The same turn: q and -q are one rotation.</summary>
+    protected static void AssertNear(Quaternion expected, Quaternion actual)
+    {
+        var dot = expected.x * actual.x + expected.y * actual.y + expected.z * actual.z + expected.w * actual.w;
+        Assert.Equal(1, System.Math.Abs(dot), 4);
+    }
+
     protected static void Press(string key)
     {
         Input.SetKey(key, true);
