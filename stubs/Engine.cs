@@ -71,7 +71,7 @@ namespace UnityEngine
         static void Wake()
         {
             pending.RemoveAll(b => !b);
-            var woken = pending.Where(b => b.gameObject.activeSelf && objects.Contains(b.gameObject)).ToList();
+            var woken = pending.Where(b => b.gameObject.activeSelf).ToList();
             pending.RemoveAll(woken.Contains);
             foreach (var behaviour in woken)
             {
