@@ -46,7 +46,7 @@ namespace UnityEngine
             // Newest first, so that a nested coroutine that ends lets its caller go on in the same frame.
             coroutines.RemoveAll(c => c.done || !c.owner);
             foreach (var coroutine in Enumerable.Reverse(coroutines.ToList()))
-                if (coroutine.owner && coroutine.Ready) coroutine.Step();
+                if (coroutine.Ready) coroutine.Step();
             DestroyDue();
             foreach (var camera in Live().SelectMany(o => o.components.OfType<Camera>()).Where(c => c.enabled).ToList())
             {
