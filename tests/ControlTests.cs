@@ -67,19 +67,21 @@ public class ControlTests : SceneTest
     {
         var moving = Boosted(new Vector3(3, 0, 4));
         var resting = Boosted(Vector3.zero);
+        var unassigned = Boosted(new Vector3(3, 0, 4), assign: false);
 
         Engine.Frame(Step);
 
         AssertNear(new Vector3(3, 0, 4) + new Vector3(0.6f, 0, 0.8f) * 3 * Time.fixedDeltaTime, moving.velocity);
         Assert.Equal(Vector3.zero, resting.velocity);
+        AssertNear(moving.velocity, unassigned.velocity);
     }
 
     [Fact]
-    public void KeyboardMover_moves_by_the_axes_and_plays_when_up_was_held_at_creation()
+    public void KeyboardMover_moves_by_the_axes_and_plays_when_up_is_held_at_load()
     {
+        var walker = Walker();
         Input.SetKey("up", true);
         Input.SetKey("right", true);
-        var walker = Walker();
 
         Engine.Frame(Step);
 
@@ -89,15 +91,16 @@ public class ControlTests : SceneTest
     }
 
     [Fact]
-    public void KeyboardMover_plays_nothing_when_up_is_held_only_after_creation()
+    public void KeyboardMover_plays_nothing_when_up_is_released_before_load()
     {
-        var walker = Walker();
         Input.SetKey("up", true);
+        var walker = Walker();
+        Input.SetKey("up", false);
 
         Engine.Frame(Step);
 
         Assert.False(walker.animation.IsPlaying("ArmatureAction"));
-        AssertNear(new Vector3(0, 0, 1), walker.transform.position);
+        AssertNear(Vector3.zero, walker.transform.position);
     }
 
     static GameObject JumpingBall()
@@ -109,11 +112,12 @@ public class ControlTests : SceneTest
         return ball;
     }
 
-    static Rigidbody Boosted(Vector3 velocity)
+    static Rigidbody Boosted(Vector3 velocity, bool assign = true)
     {
         var body = Make("Ball", typeof(Rigidbody)).rigidbody;
         body.velocity = velocity;
-        body.gameObject.AddComponent<VelocityBooster>().Body = body;
+        var booster = body.gameObject.AddComponent<VelocityBooster>();
+        if (assign) booster.Body = body;
         return body;
     }
 

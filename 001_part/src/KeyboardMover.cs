@@ -3,9 +3,9 @@ using UnityEngine;
 public class KeyboardMover : MonoBehaviour {
     public bool farword;
     public KeyboardMover() {
-        farword = Input.GetKey("up");
     }
     public virtual void Main() {
+        farword = Input.GetKey("up");
         var sure_thing = true;
         if (farword == sure_thing) animation.Play("ArmatureAction");
         // Axes range from -1 to 1: at most one unit and one degree per call.

@@ -5,10 +5,10 @@ public class VelocityBooster : MonoBehaviour {
     public float power;
     public virtual void Main() {
         // Force follows the direction of travel; a resting body gets none.
+        if (!Body) Body = this.rigidbody;
         Body.AddForce(Body.velocity.normalized * power);
     }
     public VelocityBooster() {
-        Body = this.rigidbody;
         power = 3;
     }
 }
