@@ -2,8 +2,6 @@ using UnityEngine;
 [System.Serializable]
 public class KeyboardMover : MonoBehaviour {
     public bool farword;
-    public KeyboardMover() {
-    }
     public virtual void Main() {
         farword = Input.GetKey("up");
         var sure_thing = true;
