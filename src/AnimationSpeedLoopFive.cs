@@ -15,7 +15,7 @@ public class AnimationSpeedLoopFive : MonoBehaviour
 	{
 		// Every animation state on this object runs at 0.3 speed, so a 1 s clip plays in about 3.3
 		// s.
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) ((Component)this).animation);
+		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(animation);
 		while (enumerator.MoveNext())
 		{
 			object current = enumerator.Current;

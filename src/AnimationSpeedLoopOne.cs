@@ -18,7 +18,7 @@ public class AnimationSpeedLoopOne : MonoBehaviour
 	/// </summary>
 	public virtual void Main()
 	{
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) ((Component)this).animation);
+		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(animation);
 		while (enumerator.MoveNext())
 		{
 			object current = enumerator.Current;

@@ -17,7 +17,7 @@ public class AnimationSpeedLoopTwo : MonoBehaviour
 	/// </summary>
 	public virtual void Main()
 	{
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object)((Component)this).animation);
+		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(animation);
 		while (enumerator.MoveNext())
 		{
 			object current = enumerator.Current;

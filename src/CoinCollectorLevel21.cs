@@ -31,11 +31,11 @@ public class CoinCollectorLevel21 : MonoBehaviour
 		{
 			// The score rises by 2 per coin, so the threshold of 58 is reached after 29 coins.
 			score++;
-			((Component)this).audio.PlayOneShot(coinSound);
+			audio.PlayOneShot(coinSound);
 			score++;
 			scoreText = RuntimeServices.op_Addition("Score: ", score);
 			Debug.Log(RuntimeServices.op_Addition("Score is now ", score));
-			Destroy(((Component)other).gameObject);
+			Destroy(other.gameObject);
 		}
 	}
 

@@ -31,11 +31,11 @@ public class CoinCollectorLevel23 : MonoBehaviour
 		{
 			// The score rises by 2 per coin, so the threshold of 48 is reached after 24 coins.
 			score++;
-			((Component)this).audio.PlayOneShot(coinSound);
+			audio.PlayOneShot(coinSound);
 			score++;
 			scoreText = RuntimeServices.op_Addition("Score: ", score);
 			Debug.Log(RuntimeServices.op_Addition("Score is now ", score));
-			Destroy(((Component)other).gameObject);
+			Destroy(other.gameObject);
 		}
 	}
 

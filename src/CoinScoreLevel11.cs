@@ -25,14 +25,14 @@ public class CoinScoreLevel11 : MonoBehaviour
 	{
 		Debug.Log("OnTriggerEnter() was called");
 		// Only objects tagged exactly "coin" change score. Other trigger entries only log.
-		if (((Component)other).tag == "coin")
+		if (other.tag == "coin")
 		{
 			score++;
-			((Component)this).audio.PlayOneShot(coinSound);
+			audio.PlayOneShot(coinSound);
 			score++;
 			scoreText = RuntimeServices.op_Addition("Score: ", score);
 			Debug.Log(RuntimeServices.op_Addition("Score is now ", score));
-			Object.Destroy(((Component)other).gameObject);
+			Object.Destroy(other.gameObject);
 		}
 	}
 

@@ -24,14 +24,14 @@ public class CoinScoreLevel7 : MonoBehaviour
 	{
 		Debug.Log("OnTriggerEnter() was called");
 		// Only objects tagged exactly "coin" add score; every other trigger entry only logs.
-		if (((Component)other).tag == "coin")
+		if (other.tag == "coin")
 		{
 			score++;
-			((Component)this).audio.PlayOneShot(coinSound);
+			audio.PlayOneShot(coinSound);
 			score++;
 			scoreText = RuntimeServices.op_Addition("Score: ", score);
 			Debug.Log(RuntimeServices.op_Addition("Score is now ", score));
-			UnityEngine.Object.Destroy(((Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 		}
 	}
 

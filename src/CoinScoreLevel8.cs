@@ -25,14 +25,14 @@ public class CoinScoreLevel8 : MonoBehaviour
 	{
 		Debug.Log("OnTriggerEnter() was called");
 		// Only the exact "coin" tag scores; any other trigger entry just logs the call.
-		if (((Component)other).tag == "coin")
+		if (other.tag == "coin")
 		{
 			score++;
-			((Component)this).audio.PlayOneShot(coinSound);
+			audio.PlayOneShot(coinSound);
 			score++;
 			scoreText = RuntimeServices.op_Addition("Score: ", score);
 			Debug.Log(RuntimeServices.op_Addition("Score is now ", score));
-			Object.Destroy(((Component)other).gameObject);
+			Object.Destroy(other.gameObject);
 		}
 	}
 

@@ -25,14 +25,14 @@ public class CoinScoreLevel9 : MonoBehaviour
 	{
 		Debug.Log("OnTriggerEnter() was called");
 		// Objects not tagged exactly "coin" are left alone apart from the log line.
-		if (((Component)other).tag == "coin")
+		if (other.tag == "coin")
 		{
 			score++;
-			((Component)this).audio.PlayOneShot(coinSound);
+			audio.PlayOneShot(coinSound);
 			score++;
 			scoreText = RuntimeServices.op_Addition("Score: ", score);
 			Debug.Log(RuntimeServices.op_Addition("Score is now ", score));
-			Object.Destroy(((Component)other).gameObject);
+			Object.Destroy(other.gameObject);
 		}
 	}
 

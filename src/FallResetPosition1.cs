@@ -17,14 +17,14 @@ public class FallResetPosition1 : MonoBehaviour
 	public virtual void Update()
 	{
 		// The negated test also fires when y is NaN, not only below -20.
-		if (!(((Component)this).transform.position.y >= -20))
+		if (!(transform.position.y >= -20))
 		{
-			((Component)this).transform.position = new Vector3(-278.7917f, ((Component)this).transform.position.y, ((Component)this).transform.position.z);
-			((Component)this).transform.position = new Vector3(((Component)this).transform.position.x, 127.2626f, ((Component)this).transform.position.z);
-			((Component)this).transform.position = new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y, 105.565f);
-			((Component)this).transform.rotation = new Quaternion(0, ((Component)this).transform.rotation.y, ((Component)this).transform.rotation.z, ((Component)this).transform.rotation.w);
-			((Component)this).transform.rotation = new Quaternion(((Component)this).transform.rotation.x, 0, ((Component)this).transform.rotation.z, ((Component)this).transform.rotation.w);
-			((Component)this).transform.rotation = new Quaternion(((Component)this).transform.rotation.x, ((Component)this).transform.rotation.y, 0, ((Component)this).transform.rotation.w);
+			transform.position = new Vector3(-278.7917f, transform.position.y, transform.position.z);
+			transform.position = new Vector3(transform.position.x, 127.2626f, transform.position.z);
+			transform.position = new Vector3(transform.position.x, transform.position.y, 105.565f);
+			transform.rotation = new Quaternion(0, transform.rotation.y, transform.rotation.z, transform.rotation.w);
+			transform.rotation = new Quaternion(transform.rotation.x, 0, transform.rotation.z, transform.rotation.w);
+			transform.rotation = new Quaternion(transform.rotation.x, transform.rotation.y, 0, transform.rotation.w);
 		}
 	}
 

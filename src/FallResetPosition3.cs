@@ -15,14 +15,14 @@ public class FallResetPosition3 : MonoBehaviour
 	public virtual void Update()
 	{
 		// Because the comparison is negated, a NaN y also counts as fallen.
-		if (!(((Component)this).transform.position.y >= -20))
+		if (!(transform.position.y >= -20))
 		{
-			((Component)this).transform.position = new Vector3(-114.8288f, ((Component)this).transform.position.y, ((Component)this).transform.position.z);
-			((Component)this).transform.position = new Vector3(((Component)this).transform.position.x, 155.2068f, ((Component)this).transform.position.z);
-			((Component)this).transform.position = new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y, -7.35119f);
-			((Component)this).transform.rotation = new Quaternion(0, ((Component)this).transform.rotation.y, ((Component)this).transform.rotation.z, ((Component)this).transform.rotation.w);
-			((Component)this).transform.rotation = new Quaternion(((Component)this).transform.rotation.x, 0, ((Component)this).transform.rotation.z, ((Component)this).transform.rotation.w);
-			((Component)this).transform.rotation = new Quaternion(((Component)this).transform.rotation.x, ((Component)this).transform.rotation.y, 0, ((Component)this).transform.rotation.w);
+			transform.position = new Vector3(-114.8288f, transform.position.y, transform.position.z);
+			transform.position = new Vector3(transform.position.x, 155.2068f, transform.position.z);
+			transform.position = new Vector3(transform.position.x, transform.position.y, -7.35119f);
+			transform.rotation = new Quaternion(0, transform.rotation.y, transform.rotation.z, transform.rotation.w);
+			transform.rotation = new Quaternion(transform.rotation.x, 0, transform.rotation.z, transform.rotation.w);
+			transform.rotation = new Quaternion(transform.rotation.x, transform.rotation.y, 0, transform.rotation.w);
 		}
 	}
 

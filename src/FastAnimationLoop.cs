@@ -14,7 +14,7 @@ public class FastAnimationLoop : MonoBehaviour
 	public virtual void Main()
 	{
 		// Speeds every state here to 0.7, so a 1 s clip takes about 1.43 s.
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) ((Component)this).animation);
+		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(animation);
 		while (enumerator.MoveNext())
 		{
 			object current = enumerator.Current;

@@ -11,7 +11,7 @@ public class FastAnimationSpeedSetter : MonoBehaviour
 	{
 		// This walks every AnimationState on the attached Animation. Elements that are not typed
 		// as AnimationState are coerced before the cast.
-		System.Collections.IEnumerator states = UnityRuntimeServices.GetEnumerator(((Component)this).animation);
+		System.Collections.IEnumerator states = UnityRuntimeServices.GetEnumerator(animation);
 		while (states.MoveNext())
 		{
 			object current = states.Current;

@@ -18,7 +18,7 @@ public class SM_animRandomizer : MonoBehaviour
 	{
 		// Integer Range excludes the maximum, so the index is 0 to Length minus 1. animList needs
 		// at least one clip.
-		float animIndex = Mathf.Round (UnityEngine.Random.Range (0, ((int)(animList.Length))));
+		float animIndex = Mathf.Round (UnityEngine.Random.Range (0, animList.Length));
 		actualAnim = animList[(int)animIndex];
 		animation.Play (actualAnim.name);
 		// Each instance plays at a random speed between minSpeed and maxSpeed.

@@ -28,11 +28,11 @@ public class SphereSplitOnPlayerHit2 : MonoBehaviour
 			MeshRenderer mesh = null;
 			// The hitting Player needs both a MeshRenderer and a SphereCollider, or the casts
 			// yield null and enabling fails.
-			mesh = (MeshRenderer)((Component)sphere).GetComponent(typeof(MeshRenderer));
-			((Renderer)mesh).enabled = false;
+			mesh = (MeshRenderer)sphere.GetComponent(typeof(MeshRenderer));
+			mesh.enabled = false;
 			SphereCollider col = null;
-			col = (SphereCollider)((Component)sphere).GetComponent(typeof(SphereCollider));
-			((Collider)col).enabled = false;
+			col = (SphereCollider)sphere.GetComponent(typeof(SphereCollider));
+			col.enabled = false;
 			// A "semisphere" prefab must sit in a Resources folder for Load to find it.
 			semi1 = (GameObject)Object.Instantiate(Resources.Load("semisphere"));
 			semi2 = (GameObject)Object.Instantiate(Resources.Load("semisphere"));
@@ -42,17 +42,17 @@ public class SphereSplitOnPlayerHit2 : MonoBehaviour
 			// Yaws of 90 and -90 turn the halves' right axes opposite ways, so the impulses of 12
 			// separate them.
 			semi2.transform.rotation = Quaternion.Euler(0, -90, 0);
-			semi1.rigidbody.velocity = ((Component)sphere).rigidbody.velocity;
-			semi2.rigidbody.velocity = ((Component)sphere).rigidbody.velocity;
+			semi1.rigidbody.velocity = sphere.rigidbody.velocity;
+			semi2.rigidbody.velocity = sphere.rigidbody.velocity;
 			semi1.rigidbody.AddForce(semi1.transform.right * 12, ForceMode.Impulse);
 			semi2.rigidbody.AddForce(semi2.transform.right * 12, ForceMode.Impulse);
-			((Component) sphere).rigidbody.drag = 10;
+			sphere.rigidbody.drag = 10;
 			yield return new WaitForSeconds(3.0f);
-			((Component)sphere).rigidbody.drag = 0;
-			((Component) sphere).rigidbody.velocity = Vector3.zero;
-			((Component) sphere).rigidbody.angularVelocity = Vector3.zero;
-			((Renderer)mesh).enabled = true;
-			((Collider)col).enabled = true;
+			sphere.rigidbody.drag = 0;
+			sphere.rigidbody.velocity = Vector3.zero;
+			sphere.rigidbody.angularVelocity = Vector3.zero;
+			mesh.enabled = true;
+			col.enabled = true;
 			// After the pause the player returns at (2039.42, -88.72, -808.28) with zero velocity.
 			sphere.position = new Vector3(2039.42f, -88.72f, -808.28f);
 			Object.Destroy(semi1, 500.0f);

@@ -28,11 +28,11 @@ public class SphereSplitOnPlayerHit3 : MonoBehaviour
 			MeshRenderer mesh = null;
 			// Both casts assume the Player has a MeshRenderer and a SphereCollider. Either missing
 			// makes the enable calls throw.
-			mesh = (MeshRenderer)((Component)sphere).GetComponent(typeof(MeshRenderer));
-			((Renderer)mesh).enabled = false;
+			mesh = (MeshRenderer)sphere.GetComponent(typeof(MeshRenderer));
+			mesh.enabled = false;
 			SphereCollider col = null;
-			col = (SphereCollider)((Component)sphere).GetComponent(typeof(SphereCollider));
-			((Collider)col).enabled = false;
+			col = (SphereCollider)sphere.GetComponent(typeof(SphereCollider));
+			col.enabled = false;
 			// Loads the "semisphere" prefab from a Resources folder, twice, one copy per half.
 			semi1 = (GameObject)Object.Instantiate(Resources.Load("semisphere"));
 			semi2 = (GameObject)Object.Instantiate(Resources.Load("semisphere"));
@@ -42,17 +42,17 @@ public class SphereSplitOnPlayerHit3 : MonoBehaviour
 			// Mirrored yaws give opposite right axes, so the two impulses of 12 drive the halves
 			// apart.
 			semi2.transform.rotation = Quaternion.Euler(0, -90, 0);
-			semi1.rigidbody.velocity = ((Component)sphere).rigidbody.velocity;
-			semi2.rigidbody.velocity = ((Component)sphere).rigidbody.velocity;
+			semi1.rigidbody.velocity = sphere.rigidbody.velocity;
+			semi2.rigidbody.velocity = sphere.rigidbody.velocity;
 			semi1.rigidbody.AddForce(semi1.transform.right * 12, ForceMode.Impulse);
 			semi2.rigidbody.AddForce(semi2.transform.right * 12, ForceMode.Impulse);
-			((Component)sphere).rigidbody.drag = 10;
+			sphere.rigidbody.drag = 10;
 			yield return new WaitForSeconds(3.0f);
-			((Component)sphere).rigidbody.drag = 0;
-			((Component)sphere).rigidbody.velocity = Vector3.zero;
-			((Component)sphere).rigidbody.angularVelocity = Vector3.zero;
-			((Renderer)mesh).enabled = true;
-			((Collider)col).enabled = true;
+			sphere.rigidbody.drag = 0;
+			sphere.rigidbody.velocity = Vector3.zero;
+			sphere.rigidbody.angularVelocity = Vector3.zero;
+			mesh.enabled = true;
+			col.enabled = true;
 			// The player respawns here at rest, once drag, rendering and collision are back to
 			// normal.
 			sphere.position = new Vector3(1949.458f, 4.82058f, -1031.85f);

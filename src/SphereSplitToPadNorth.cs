@@ -21,13 +21,13 @@ public class SphereSplitToPadNorth : MonoBehaviour
 		if (collision.gameObject.tag == "Player")
 		{
 			sphere = collision.transform;
-			MeshRenderer mesh = null as MeshRenderer;
-			mesh = ((Component)sphere).GetComponent(typeof(MeshRenderer)) as MeshRenderer;
+			MeshRenderer mesh = null;
+			mesh = sphere.GetComponent(typeof(MeshRenderer)) as MeshRenderer;
 			// The ball is hidden and loses its collider, rather than being destroyed, so the same
 			// object can be restored after the wait.
 			mesh.enabled = false;
-			SphereCollider col = null as SphereCollider;
-			col = ((Component)sphere).GetComponent(typeof(SphereCollider)) as SphereCollider;
+			SphereCollider col = null;
+			col = sphere.GetComponent(typeof(SphereCollider)) as SphereCollider;
 			col.enabled = false;
 			semi1 = Instantiate(Resources.Load("semisphere")) as GameObject;
 			semi2 = Instantiate(Resources.Load("semisphere")) as GameObject;
@@ -39,17 +39,17 @@ public class SphereSplitToPadNorth : MonoBehaviour
 			semi2.transform.rotation = Quaternion.Euler(0, -90, 0);
 			// Each half first inherits the ball's current velocity, then gets its sideways
 			// impulse.
-			semi1.rigidbody.velocity = ((Component)sphere).rigidbody.velocity;
-			semi2.rigidbody.velocity = ((Component)sphere).rigidbody.velocity;
+			semi1.rigidbody.velocity = sphere.rigidbody.velocity;
+			semi2.rigidbody.velocity = sphere.rigidbody.velocity;
 			semi1.rigidbody.AddForce((semi1.transform.right * 12), ForceMode.Impulse);
 			semi2.rigidbody.AddForce((semi2.transform.right * 12), ForceMode.Impulse);
-			((Component)sphere).rigidbody.drag = 10;
+			sphere.rigidbody.drag = 10;
 			// Drag 10 holds the hidden ball nearly still for the 3 seconds. Velocity is then
 			// zeroed before it is moved, so it arrives at the set spot at rest.
 			yield return new WaitForSeconds(3);
-			((Component)sphere).rigidbody.drag = 0;
-			((Component)sphere).rigidbody.velocity = Vector3.zero;
-			((Component)sphere).rigidbody.angularVelocity = Vector3.zero;
+			sphere.rigidbody.drag = 0;
+			sphere.rigidbody.velocity = Vector3.zero;
+			sphere.rigidbody.angularVelocity = Vector3.zero;
 			mesh.enabled = true;
 			col.enabled = true;
 			sphere.position = new Vector3(-259.53f, 79.824f, 1128.5f);

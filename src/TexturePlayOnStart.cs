@@ -12,7 +12,7 @@ public class TexturePlayOnStart : MonoBehaviour
 	public virtual void Start()
 	{
 		// Called by name because Texture itself declares no Play method.
-		UnityRuntimeServices.Invoke(((Component)this).renderer.material.mainTexture, "Play", new object[0] , typeof(MonoBehaviour));
+		UnityRuntimeServices.Invoke(renderer.material.mainTexture, "Play", new object[0] , typeof(MonoBehaviour));
 	}
 
 	public virtual void Main()

@@ -16,7 +16,7 @@ public class movieTexture : MonoBehaviour
 	{
 		// hq must be assigned in the Inspector, and looping is set before playback starts.
 		hq.loop = true;
-		((Component)this).renderer.material.mainTexture = (Texture)hq;
+		renderer.material.mainTexture = hq;
 		hq.Play();
 	}
 
