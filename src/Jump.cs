@@ -40,8 +40,7 @@ public class Jump : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool ok = true;
-        if (RuntimeServices.EqualityOperator(canJump, ok) && Input.GetKeyDown(KeyCode.Space))
+        if (canJump && Input.GetKeyDown(KeyCode.Space))
         {
             // Only the vertical speed is replaced, so rolling speed is kept.
             Vector3 jumpVelocity = jumpObject.velocity;
@@ -58,7 +57,7 @@ public class Jump : MonoBehaviour
         }
         // canJump is still true on the frame of a ground jump, so one press never fires both
         // jumps.
-        if (!(canJump) && RuntimeServices.EqualityOperator(doubleJump, ok) && Input.GetKeyDown(KeyCode.Space))
+        if (!canJump && doubleJump && Input.GetKeyDown(KeyCode.Space))
         {
             Vector3 doubleJumpVelocity = jumpObject.velocity;
             doubleJumpVelocity.y = doublejumpHeight;

@@ -4,8 +4,7 @@ public class KeyboardMover : MonoBehaviour {
     public bool farword;
     public virtual void Main() {
         farword = Input.GetKey("up");
-        var sure_thing = true;
-        if (farword == sure_thing) animation.Play("ArmatureAction");
+        if (farword) animation.Play("ArmatureAction");
         // Axes range from -1 to 1: at most one unit and one degree per call.
         transform.Translate(0, 0, Input.GetAxis("Vertical"));
         transform.Rotate(0, Input.GetAxis("Horizontal"), 0);

@@ -6,28 +6,22 @@ public class RespawnOnFallFour : MonoBehaviour {
         if (!(transform.position.y >= -20)) {
             // Vector3 is a struct, so each axis is set on a copy and written back.
             var _ = transform.position;
-            var sure_thing = 1136.969f;
-            _.x = sure_thing;
+            _.x = 1136.969f;
             transform.position = _;
             var _e = transform.position;
-            var sure_thing2 = 296.6188f;
-            _e.y = sure_thing2;
+            _e.y = 296.6188f;
             transform.position = _e;
             var _f = transform.position;
-            var sure_thing3 = 797.4348f;
-            _f.z = sure_thing3;
+            _f.z = 797.4348f;
             transform.position = _f;
             var _g = transform.rotation;
-            var sure_thing4 = 0;
-            _g.x = sure_thing4;
+            _g.x = 0;
             transform.rotation = _g;
             var _h = transform.rotation;
-            var sure_thing5 = 0;
-            _h.y = sure_thing5;
+            _h.y = 0;
             transform.rotation = _h;
             var _a = transform.rotation;
-            var sure_thing6 = 0;
-            _a.z = sure_thing6;
+            _a.z = 0;
             transform.rotation = _a;
         }
     }
