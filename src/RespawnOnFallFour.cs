@@ -5,24 +5,24 @@ public class RespawnOnFallFour : MonoBehaviour {
         // Written negated so a NaN height also respawns: any comparison with NaN is false.
         if (!(transform.position.y >= -20)) {
             // Vector3 is a struct, so each axis is set on a copy and written back.
-            var _ = transform.position;
-            _.x = 1136.969f;
-            transform.position = _;
-            var _e = transform.position;
-            _e.y = 296.6188f;
-            transform.position = _e;
-            var _f = transform.position;
-            _f.z = 797.4348f;
-            transform.position = _f;
-            var _g = transform.rotation;
-            _g.x = 0;
-            transform.rotation = _g;
-            var _h = transform.rotation;
-            _h.y = 0;
-            transform.rotation = _h;
-            var _a = transform.rotation;
-            _a.z = 0;
-            transform.rotation = _a;
+            var positionX = transform.position;
+            positionX.x = 1136.969f;
+            transform.position = positionX;
+            var positionY = transform.position;
+            positionY.y = 296.6188f;
+            transform.position = positionY;
+            var positionZ = transform.position;
+            positionZ.z = 797.4348f;
+            transform.position = positionZ;
+            var rotationX = transform.rotation;
+            rotationX.x = 0;
+            transform.rotation = rotationX;
+            var rotationY = transform.rotation;
+            rotationY.y = 0;
+            transform.rotation = rotationY;
+            var rotationZ = transform.rotation;
+            rotationZ.z = 0;
+            transform.rotation = rotationZ;
         }
     }
     public virtual void Main() {

@@ -5,24 +5,24 @@ public class RespawnOnFallOne : MonoBehaviour {
         // Written negated so a NaN height also respawns: any comparison with NaN is false.
         if (!(transform.position.y >= -20)) {
             // Vector3 is a struct, so each axis is set on a copy and written back.
-            var _ = transform.position;
-            _.x = 100.8417f;
-            transform.position = _;
-            var _e = transform.position;
-            _e.y = 73.40727f;
-            transform.position = _e;
-            var _f = transform.position;
-            _f.z = 504.1296f;
-            transform.position = _f;
-            var _g = transform.rotation;
-            _g.x = 0;
-            transform.rotation = _g;
-            var _h = transform.rotation;
-            _h.y = 0;
-            transform.rotation = _h;
-            var _a = transform.rotation;
-            _a.z = 0;
-            transform.rotation = _a;
+            var positionX = transform.position;
+            positionX.x = 100.8417f;
+            transform.position = positionX;
+            var positionY = transform.position;
+            positionY.y = 73.40727f;
+            transform.position = positionY;
+            var positionZ = transform.position;
+            positionZ.z = 504.1296f;
+            transform.position = positionZ;
+            var rotationX = transform.rotation;
+            rotationX.x = 0;
+            transform.rotation = rotationX;
+            var rotationY = transform.rotation;
+            rotationY.y = 0;
+            transform.rotation = rotationY;
+            var rotationZ = transform.rotation;
+            rotationZ.z = 0;
+            transform.rotation = rotationZ;
         }
     }
     public virtual void Main() {
