@@ -25,8 +25,8 @@ public class CoinCollector : MonoBehaviour
             // The object needs an AudioSource.
             audio.PlayOneShot(coinSound);
             score++;
-            scoreText = (RuntimeServices.op_Addition("Score: ", score));
-            Debug.Log(RuntimeServices.op_Addition("Score is now ", score));
+            scoreText = "Score: " + score;
+            Debug.Log("Score is now " + score);
             GameObject.Destroy(other.gameObject);
         }
     }

@@ -33,8 +33,8 @@ public class CoinCollectorLevel24 : MonoBehaviour
 			score++;
 			audio.PlayOneShot(coinSound);
 			score++;
-			scoreText = RuntimeServices.op_Addition("Score: ", score);
-			Debug.Log(RuntimeServices.op_Addition("Score is now ", score));
+			scoreText = "Score: " + score;
+			Debug.Log("Score is now " + score);
 			Destroy(other.gameObject);
 		}
 	}

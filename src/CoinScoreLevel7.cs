@@ -29,8 +29,8 @@ public class CoinScoreLevel7 : MonoBehaviour
 			score++;
 			audio.PlayOneShot(coinSound);
 			score++;
-			scoreText = RuntimeServices.op_Addition("Score: ", score);
-			Debug.Log(RuntimeServices.op_Addition("Score is now ", score));
+			scoreText = "Score: " + score;
+			Debug.Log("Score is now " + score);
 			UnityEngine.Object.Destroy(other.gameObject);
 		}
 	}

@@ -30,8 +30,8 @@ public class CoinScoreLevel9 : MonoBehaviour
 			score++;
 			audio.PlayOneShot(coinSound);
 			score++;
-			scoreText = RuntimeServices.op_Addition("Score: ", score);
-			Debug.Log(RuntimeServices.op_Addition("Score is now ", score));
+			scoreText = "Score: " + score;
+			Debug.Log("Score is now " + score);
 			Object.Destroy(other.gameObject);
 		}
 	}

@@ -27,7 +27,7 @@ public class Jump : MonoBehaviour
     /// </summary>
     public virtual void OnCollisionEnter(Collision col)
     {
-        if (RuntimeServices.EqualityOperator(col.gameObject.tag, groundTag))
+        if (col.gameObject.tag == groundTag)
         {
             doubleJump = false;
             canJump = true;
@@ -36,7 +36,7 @@ public class Jump : MonoBehaviour
     public virtual void OnCollisionExit(Collision col)
     {
         // A single exit clears canJump, even while another ground object is still touching.
-        if (RuntimeServices.EqualityOperator(col.gameObject.tag, groundTag)) canJump = false;
+        if (col.gameObject.tag == groundTag) canJump = false;
     }
     public virtual void Update()
     {

@@ -11,7 +11,7 @@ public class LevelNineLoader : MonoBehaviour
     /// </summary>
     public virtual void OnCollisionEnter(Collision collision)
     {
-        if (RuntimeServices.EqualityOperator(collision.gameObject.tag, "Player")) Application.LoadLevel("level9");
+        if (collision.gameObject.tag == "Player") Application.LoadLevel("level9");
     }
     public void Main()
     {

@@ -15,7 +15,7 @@ public class SphereSplitWarpTwo : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator OnCollisionEnter(Collision collision)
     {
-        if (RuntimeServices.EqualityOperator(collision.gameObject.tag, "Player"))
+        if (collision.gameObject.tag == "Player")
         {
             sphere = collision.transform;
             MeshRenderer mesh = null;

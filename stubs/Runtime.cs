@@ -7,17 +7,6 @@ namespace Boo.Lang.Runtime
 {
     public static class RuntimeServices
     {
-        public static string op_Addition(string lhs, int rhs) => lhs + rhs;
-
-        /// <summary>By value: strings, bools, and numbers of any type.</summary>
-        public static bool EqualityOperator(object lhs, object rhs)
-        {
-            if (IsNumber(lhs) && IsNumber(rhs)) return Convert.ToDouble(lhs) == Convert.ToDouble(rhs);
-            return Equals(lhs, rhs);
-        }
-
-        static bool IsNumber(object value) => value is IConvertible && !(value is string || value is bool || value is char);
-
         /// <summary>The value when it already is of that type, else converted.</summary>
         public static object Coerce(object value, Type toType) => toType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, toType);
     }
