@@ -22,7 +22,7 @@ public class ArrowKeyForce : MonoBehaviour
         // Forces are added every rendered frame, so the total push depends on the frame rate.
         if (Input.GetKey("up")) rigidbody.AddForce(Vector3.forward * up);
         // down is negative, so this pushes along -Z.
-        if (Input.GetKey("down")) rigidbody.AddForce(0, 0, (1 * down));
+        if (Input.GetKey("down")) rigidbody.AddForce(0, 0, down);
         if (Input.GetKey("left")) rigidbody.AddForce(Vector3.left * east);
         if (Input.GetKey("right")) rigidbody.AddForce(Vector3.right * west);
     }

@@ -49,7 +49,7 @@ public class Jump : MonoBehaviour
             // This arms one extra jump, usable only after canJump goes false.
             doubleJump = true;
             dist = 10;
-            dir = new Vector3(0, -1, 0);
+            dir = Vector3.down;
             Debug.DrawRay(transform.position, dir * dist, Color.green);
             if (Physics.Raycast(transform.position, dir, out hit, dist))
             {

@@ -17,7 +17,7 @@ public class Route
 
 	public Route()
 	{
-		distance = new Vector3(0, 0, 0);
+		distance = Vector3.zero;
 		speed = new Vector3(-1, -1, -1);
 		waitTime = -1;
 	}
